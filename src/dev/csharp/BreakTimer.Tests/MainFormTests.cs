@@ -57,6 +57,16 @@ namespace BreakTimer.Tests
 		private void ClickMenu(int item) { Tray.ContextMenuStrip.Items[item].PerformClick(); }
 		private static T OpenForm<T>() where T : Form { return Application.OpenForms.OfType<T>().Single(); }
 
+		// форма спрятана, иконка зеленая, отсчет работы идет с начала
+		private void AssertWorkCountsFromStart()
+		{
+			Assert.False(_form.Visible);
+			Assert.Same(TrayIcon("green"), Tray.Icon);
+			Assert.Equal("Осталось до перерыва: 60:00", Tray.Text);
+			Tick();
+			Assert.Equal("Осталось до перерыва: 59:59", Tray.Text);
+		}
+
 		// модальное окно ждет пользователя: отвечаем ему из его же цикла сообщений
 		private static void WhenOpens(string formType, Action<Form> answer)
 		{
@@ -79,12 +89,8 @@ namespace BreakTimer.Tests
 		[Fact]
 		public void StartsHiddenInTrayCountingWorkTimeOfSettingsFile()
 		{
-			Assert.False(_form.Visible);
 			Assert.True(Tray.Visible);
-			Assert.Same(TrayIcon("green"), Tray.Icon);
-			Assert.Equal("Осталось до перерыва: 60:00", Tray.Text);
-			Tick();
-			Assert.Equal("Осталось до перерыва: 59:59", Tray.Text);
+			AssertWorkCountsFromStart();
 		}
 
 		[Fact]
@@ -170,11 +176,7 @@ namespace BreakTimer.Tests
 			Tick();
 
 			Assert.True(asked);
-			Assert.False(_form.Visible);
-			Assert.Same(TrayIcon("green"), Tray.Icon);
-			Assert.Equal("Осталось до перерыва: 60:00", Tray.Text);
-			Tick();
-			Assert.Equal("Осталось до перерыва: 59:59", Tray.Text);
+			AssertWorkCountsFromStart();
 		}
 
 		[Fact]

@@ -145,6 +145,7 @@ namespace BreakTimer
 			this.Name = "SettingsForm";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Настройки";
+			this.TopMost = true;
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}
