@@ -208,13 +208,14 @@ namespace BreakTimer.Tests
 		[Theory]
 		[InlineData("0")]
 		[InlineData("")]
-		public void SettingsRefuseValueWithMessageAndKeepFormOpen(string workTime)
+		public void SettingsRefuseValueWithMessageAndKeepFormOpen(string postponeTime)
 		{
 			bool told = false;
 			ClickMenu(1);
 			SettingsForm settings = OpenForm<SettingsForm>();
+			settings.Controls["workTimeTextBox"].Text = "7";
 			settings.Controls["breakTimeTextBox"].Text = "9";
-			settings.Controls["workTimeTextBox"].Text = workTime;
+			settings.Controls["postponeTimeTextBox"].Text = postponeTime;
 
 			WhenOpens("MessageBoxForm", f => { told = true; f.Close(); });
 			settings.AcceptButton.PerformClick();
