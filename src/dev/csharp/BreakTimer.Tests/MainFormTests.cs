@@ -38,10 +38,9 @@ namespace BreakTimer.Tests
 
 		#region Helpers
 
-		private T Field<T>(string name, object owner = null)
+		private T Field<T>(string name)
 		{
-			owner = owner ?? _form;
-			return (T)owner.GetType().GetField(name, Private).GetValue(owner);
+			return (T)typeof(MainForm).GetField(name, Private).GetValue(_form);
 		}
 
 		private void Tick(int times = 1)
