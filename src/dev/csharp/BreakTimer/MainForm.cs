@@ -348,7 +348,7 @@ namespace BreakTimer
 			SetPostponeButtonEnabled(_sm.AllowPostpone
 				&& (_postponesCount == 0 || !_sm.PostponeOnlyOnce));
 			WindowState = FormWindowState.Maximized;
-			base.Show();
+			Show();
 			Activate();
 			TopMost = true;
 			SetRemainsBreakTime(0, _sm.BreakTime);
@@ -363,7 +363,7 @@ namespace BreakTimer
 			State = States.Ready;
 			TopMost = false;
 			WindowState = FormWindowState.Minimized;
-			base.Hide();
+			Hide();
 			trayIcon.Text = String.Empty;
 
 			if (!init)
