@@ -286,7 +286,7 @@ namespace BreakTimer
 					// отображение инфо-лейблов
 					SetRemainsWorkTime(leftSec, leftMin);
 
-					if (IconState != EIconState.Yellow && leftMin >= 1 && leftMin < YellowMinutes)
+					if (IconState != EIconState.Yellow && leftMin >= RedMinutes && leftMin < YellowMinutes)
 						IconState = EIconState.Yellow;
 					else
 						if (IconState != EIconState.Red && leftMin < RedMinutes)
