@@ -272,8 +272,8 @@ namespace BreakTimer
 
 			// основной обработчик для тика
 			_counter.Inc();
-			States s = State; int limitMin, leftMin, limitSec, leftSec;
-			switch (s)
+			int leftMin, leftSec;
+			switch (State)
 			{
 				// идет работа
 				case States.Work:
@@ -318,12 +318,12 @@ namespace BreakTimer
 
 				// идет перерыв
 				case States.Break:
-					if (!_counter.Remains(_sm.BreakTime, out limitSec, out limitMin))
+					if (!_counter.Remains(_sm.BreakTime, out leftSec, out leftMin))
 					{
 						TriggerWork();
 						break;
 					}
-					SetRemainsBreakTime(limitSec, limitMin);
+					SetRemainsBreakTime(leftSec, leftMin);
 					break;
 
 			} // switch state
