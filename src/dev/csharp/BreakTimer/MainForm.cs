@@ -137,8 +137,7 @@ namespace BreakTimer
 		public void SetRemainsBreakTime(int seconds, int minutes)
 		{
 			// время в инфо-лейбле
-			string text = "Перерыв: " + "осталось " + minutes + ":" + (seconds < 10 ? "0" : String.Empty) + seconds;
-			infoLabel.Text = text;
+			infoLabel.Text = "Перерыв: осталось " + minutes + ":" + (seconds < 10 ? "0" : String.Empty) + seconds;
 
 			// расположение инфо-лейбла
 			int w = Size.Width;
@@ -147,8 +146,7 @@ namespace BreakTimer
 			int lh = infoLabel.Size.Height;
 			int x = w / 2 - lw / 2;
 			int y = h / 2 - lh / 2;
-			Point p = new Point(x, y);
-			infoLabel.Location = p;
+			infoLabel.Location = new Point(x, y);
 		}
 
 		public void SetRemainsWorkTime(int seconds, int minutes)
@@ -167,8 +165,7 @@ namespace BreakTimer
 					return;
 				}
 
-				Image img = Image.FromFile(SettingsManager.BackgroundImageFile);
-				BackgroundImage = img;
+				BackgroundImage = Image.FromFile(SettingsManager.BackgroundImageFile);
 			}
 			catch
 			{
