@@ -165,22 +165,17 @@ namespace BreakTimer
 					switch (node.Name)
 					{
 						case StrWork:
-							string w = node.Attributes[StrTime].Value;
-							WorkTime = Convert.ToInt32(w);
+							WorkTime = Convert.ToInt32(node.Attributes[StrTime].Value);
 							break;
 
 						case StrBreak:
-							string b = node.Attributes[StrTime].Value;
-							BreakTime = Convert.ToInt32(b);
+							BreakTime = Convert.ToInt32(node.Attributes[StrTime].Value);
 							break;
 
 						case StrPostpone:
-							string pa = node.Attributes[StrAllow].Value;
-							AllowPostpone = Convert.ToBoolean(pa);
-							string po = node.Attributes[StrOnce].Value;
-							PostponeOnlyOnce = Convert.ToBoolean(po);
-							string pt = node.Attributes[StrTime].Value;
-							PostponeTime = Convert.ToInt32(pt);
+							AllowPostpone = Convert.ToBoolean(node.Attributes[StrAllow].Value);
+							PostponeOnlyOnce = Convert.ToBoolean(node.Attributes[StrOnce].Value);
+							PostponeTime = Convert.ToInt32(node.Attributes[StrTime].Value);
 							break;
 					}
 				}
