@@ -83,7 +83,7 @@ namespace BreakTimer.Tests
 
 		#endregion
 
-		#region Jobs
+		#region Scenarios
 
 		[Fact]
 		public void StartsHiddenInTrayCountingWorkTimeOfSettingsFile()
